@@ -886,6 +886,22 @@ namespace CMXMLXC10BF
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		extern bool _IExportOwner.QuestionCancel();
+
+		public virtual extern event __XMLCheck_UpdateProgressEventHandler __XMLCheck_Event_UpdateProgress;
+
+		public virtual extern event __XMLCheck_UpdateStatusEventHandler __XMLCheck_Event_UpdateStatus;
+
+		public virtual extern event __XMLCheck_FinishEventHandler Finish;
+
+		public virtual extern event __XMLCheck_JumpEventHandler Jump;
+
+		public virtual extern event __XMLCheck_ListHideEventHandler ListHide;
+
+		public virtual extern event __XMLCheck_StartDataCheckEventHandler StartDataCheck;
+
+		public virtual extern event __XMLCheck_SelectStandardEventHandler SelectStandard;
+
+		public virtual extern event __XMLCheck_SelectStandardDesignEventHandler SelectStandardDesign;
 	}
 
 	[ClassInterface(ClassInterfaceType.None), 
