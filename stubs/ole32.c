@@ -3,7 +3,7 @@
  * had here. Mono loads this file, built as libole32.so, for "ole32.dll" and calls its
  * CoCreateInstance for `new XMLCheck()` and the other component classes. It is no checker: it keeps
  * the names of the files it is asked to check and raises the events that a check raises, so that
- * the library's own code runs. Build: gcc -shared -fPIC -o stubs/libole32.so stubs/ole32.c
+ * the library's own code runs. Build: gcc -Wall -shared -fPIC -o stubs/libole32.so stubs/ole32.c
  */
 #include <stdint.h>
 #include <stdio.h>
