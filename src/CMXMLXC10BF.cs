@@ -811,7 +811,7 @@ namespace CMXMLXC10BF
 	}
 
 	[ClassInterface(ClassInterfaceType.None),
-	 Guid("2F416348-2C27-4F51-87A5-5CCFA93BAE3A"), TypeLibType((short) 2),
+	 Guid("2F416348-2C27-4F51-87A5-5CCFA93BAE3A"), TypeLibType(TypeLibTypeFlags.FCanCreate),
 	 ComImport]
 	public class PhotoImportClass
 		: _PhotoImport, PhotoImport
@@ -827,7 +827,7 @@ namespace CMXMLXC10BF
 		/// ComSourceInterfaces expects.
 		/// </summary>
 		[ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("CMXMLXC10BF.__XMLCheck\0\0"), 
-	 Guid("345B2DB1-3889-4932-B7EA-42B614D5E385"), TypeLibType((short) 2),
+	 Guid("345B2DB1-3889-4932-B7EA-42B614D5E385"), TypeLibType(TypeLibTypeFlags.FCanCreate),
 	 ComImport]
 	public class XMLCheckClass : _XMLCheck, XMLCheck, __XMLCheck_Event, _IExportOwner
 	{
@@ -905,7 +905,7 @@ namespace CMXMLXC10BF
 	}
 
 	[ClassInterface(ClassInterfaceType.None), 
-	 Guid("C4AE95FD-640E-4C83-AC1B-A0853FCB7D55"), TypeLibType((short) 2), 
+	 Guid("C4AE95FD-640E-4C83-AC1B-A0853FCB7D55"), TypeLibType(TypeLibTypeFlags.FCanCreate), 
 	 ComImport]
 	public class XMLExportClass
 		: _XMLExport, XMLExport
@@ -922,7 +922,7 @@ namespace CMXMLXC10BF
 
 	[ClassInterface(ClassInterfaceType.None), 
 	 ComImport,
-	 Guid("88AAE82E-7A4F-4ECB-B863-094EE1E2B3A2"), TypeLibType((short) 2)]
+	 Guid("88AAE82E-7A4F-4ECB-B863-094EE1E2B3A2"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	public class XMLImportClass
 		: _XMLImport, XMLImport
 	{
