@@ -156,25 +156,7 @@ namespace CMXMLXC10BF
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			// Interface id of the outgoing event interface to look up on the container. It must
 			// match the source interface the component exposes, or FindConnectionPoint throws.
-			Guid riid = new Guid(new byte[]
-			{
-				77,
-				217,
-				230,
-				43,
-				200,
-				243,
-				217,
-				72,
-				158,
-				69,
-				1,
-				211,
-				126,
-				249,
-				221,
-				238
-			});
+			Guid riid = typeof(__XMLCheck).GUID;
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
 			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
 			// A fresh list per Init, since the previous one was dropped together with the old
