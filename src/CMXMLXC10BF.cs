@@ -153,12 +153,10 @@ namespace CMXMLXC10BF
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			// Interface id of the outgoing event interface to look up on the container. It must
 			// match the source interface the component exposes, or FindConnectionPoint throws.
 			Guid riid = typeof(__XMLCheck).GUID;
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out this.m_ConnectionPoint);
 			// A fresh list per Init, since the previous one was dropped together with the old
 			// connection point.
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
