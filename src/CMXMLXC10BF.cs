@@ -724,11 +724,11 @@ namespace CMXMLXC10BF
 			}
 		}
 
-		public __XMLCheck_EventProvider(object _param1)
+		public __XMLCheck_EventProvider(object eventSource)
 		{
 			// The cast throws InvalidCastException when the object does not implement
 			// IConnectionPointContainer. No connection point is looked up until the first add_.
-			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)_param1;
+			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)eventSource;
 		}
 
 		public void Dispose()
