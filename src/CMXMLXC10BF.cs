@@ -178,12 +178,10 @@ namespace CMXMLXC10BF
 					this.Init();
 				}
 				__XMLCheck_SinkHelper _XMLCheck_SinkHelper = new __XMLCheck_SinkHelper();
-				int dwCookie = 0;
 				// Each subscription gets its own sink and its own Advise cookie, so the component
 				// calls every handler through a separate connection. The cookie is stored so the
 				// matching remove can Unadvise exactly this sink.
-				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out dwCookie);
-				_XMLCheck_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out _XMLCheck_SinkHelper.m_dwCookie);
 				// Combining with the fresh sink's null delegate yields value itself. Each sink
 				// therefore holds exactly one handler, which remove matches with Equals.
 				_XMLCheck_SinkHelper.m_UpdateProgressDelegate = (__XMLCheck_UpdateProgressEventHandler)System.Delegate.Combine(_XMLCheck_SinkHelper.m_UpdateProgressDelegate, value);
@@ -259,9 +257,7 @@ namespace CMXMLXC10BF
 					this.Init();
 				}
 				__XMLCheck_SinkHelper _XMLCheck_SinkHelper = new __XMLCheck_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out dwCookie);
-				_XMLCheck_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out _XMLCheck_SinkHelper.m_dwCookie);
 				_XMLCheck_SinkHelper.m_UpdateStatusDelegate = (__XMLCheck_UpdateStatusEventHandler)System.Delegate.Combine(_XMLCheck_SinkHelper.m_UpdateStatusDelegate, value);
 				this.m_aEventSinkHelpers.Add(_XMLCheck_SinkHelper);
 			}
@@ -327,9 +323,7 @@ namespace CMXMLXC10BF
 					this.Init();
 				}
 				__XMLCheck_SinkHelper _XMLCheck_SinkHelper = new __XMLCheck_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out dwCookie);
-				_XMLCheck_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out _XMLCheck_SinkHelper.m_dwCookie);
 				_XMLCheck_SinkHelper.m_FinishDelegate = (__XMLCheck_FinishEventHandler)System.Delegate.Combine(_XMLCheck_SinkHelper.m_FinishDelegate, value);
 				this.m_aEventSinkHelpers.Add(_XMLCheck_SinkHelper);
 			}
@@ -395,9 +389,7 @@ namespace CMXMLXC10BF
 					this.Init();
 				}
 				__XMLCheck_SinkHelper _XMLCheck_SinkHelper = new __XMLCheck_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out dwCookie);
-				_XMLCheck_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out _XMLCheck_SinkHelper.m_dwCookie);
 				_XMLCheck_SinkHelper.m_JumpDelegate = (__XMLCheck_JumpEventHandler)System.Delegate.Combine(_XMLCheck_SinkHelper.m_JumpDelegate, value);
 				this.m_aEventSinkHelpers.Add(_XMLCheck_SinkHelper);
 			}
@@ -463,9 +455,7 @@ namespace CMXMLXC10BF
 					this.Init();
 				}
 				__XMLCheck_SinkHelper _XMLCheck_SinkHelper = new __XMLCheck_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out dwCookie);
-				_XMLCheck_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out _XMLCheck_SinkHelper.m_dwCookie);
 				_XMLCheck_SinkHelper.m_ListHideDelegate = (__XMLCheck_ListHideEventHandler)System.Delegate.Combine(_XMLCheck_SinkHelper.m_ListHideDelegate, value);
 				this.m_aEventSinkHelpers.Add(_XMLCheck_SinkHelper);
 			}
@@ -531,9 +521,7 @@ namespace CMXMLXC10BF
 					this.Init();
 				}
 				__XMLCheck_SinkHelper _XMLCheck_SinkHelper = new __XMLCheck_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out dwCookie);
-				_XMLCheck_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out _XMLCheck_SinkHelper.m_dwCookie);
 				_XMLCheck_SinkHelper.m_StartDataCheckDelegate = (__XMLCheck_StartDataCheckEventHandler)System.Delegate.Combine(_XMLCheck_SinkHelper.m_StartDataCheckDelegate, value);
 				this.m_aEventSinkHelpers.Add(_XMLCheck_SinkHelper);
 			}
@@ -599,9 +587,7 @@ namespace CMXMLXC10BF
 					this.Init();
 				}
 				__XMLCheck_SinkHelper _XMLCheck_SinkHelper = new __XMLCheck_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out dwCookie);
-				_XMLCheck_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out _XMLCheck_SinkHelper.m_dwCookie);
 				_XMLCheck_SinkHelper.m_SelectStandardDelegate = (__XMLCheck_SelectStandardEventHandler)System.Delegate.Combine(_XMLCheck_SinkHelper.m_SelectStandardDelegate, value);
 				this.m_aEventSinkHelpers.Add(_XMLCheck_SinkHelper);
 			}
@@ -667,9 +653,7 @@ namespace CMXMLXC10BF
 					this.Init();
 				}
 				__XMLCheck_SinkHelper _XMLCheck_SinkHelper = new __XMLCheck_SinkHelper();
-				int dwCookie = 0;
-				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out dwCookie);
-				_XMLCheck_SinkHelper.m_dwCookie = dwCookie;
+				this.m_ConnectionPoint.Advise(_XMLCheck_SinkHelper, out _XMLCheck_SinkHelper.m_dwCookie);
 				_XMLCheck_SinkHelper.m_SelectStandardDesignDelegate = (__XMLCheck_SelectStandardDesignEventHandler)System.Delegate.Combine(_XMLCheck_SinkHelper.m_SelectStandardDesignDelegate, value);
 				this.m_aEventSinkHelpers.Add(_XMLCheck_SinkHelper);
 			}
